@@ -361,9 +361,9 @@ namespace Utility
 
 							xStream = xResponse.GetResponseStream();
 
-							// A stream whose length is unknown is dropped here as a failure,
-							// before any local file is touched.
-							if(xStream.Length == -1)
+							// A response whose length is unknown (ContentLength -1) is dropped
+							// here as a failure, before any local file is touched.
+							if(xResponse.ContentLength == -1)
 							{
 								return Status.eStatus.FAILED;
 							}
@@ -445,9 +445,9 @@ namespace Utility
 
 							xStream = xResponse.GetResponseStream();
 
-							// As in the file overload, an unknown stream length counts as a
+							// As in the file overload, an unknown response length counts as a
 							// failure. This return leaves cResult.Status unset.
-							if (xStream.Length == -1)
+							if (xResponse.ContentLength == -1)
 							{
 								return Status.eStatus.FAILED;
 							}
