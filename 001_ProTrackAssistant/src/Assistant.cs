@@ -31,8 +31,6 @@ using ProTrackAssistant.Utils;
 using ReaLTaiizor.Child.Crown;
 using ReaLTaiizor.Controls;
 using RJCP.IO.Ports;
-using Utility.Models;
-using Utility.Threads;
 using static System.Windows.Forms.LinkLabel;
 using Result = Utility.Status.Result;
 
@@ -180,7 +178,7 @@ namespace ProTrackAssistant
 
             if (NightPanel.Name == "FirmwareMenu")
             {
-                LibrarySeparator.Customization = "08aq/9PGqv/Txqr/08aq/w==";
+                FirmwareAppSeparator.Customization = "08aq/9PGqv/Txqr/08aq/w==";
                 NightPanel.Side = NightPanel.PanelSide.Right;
                 Pages.SelectedTab = FirmwaresPage;
             }
@@ -271,7 +269,7 @@ namespace ProTrackAssistant
             if (string.IsNullOrEmpty(sCaption))
                 return false;
             else
-                if (!sDescription.Contains("VID_303A", StringComparison.CurrentCultureIgnoreCase))
+                if (sDescription.IndexOf("VID_303A", StringComparison.CurrentCultureIgnoreCase) < 0)
                 return false;
 
             return true;
@@ -417,7 +415,7 @@ namespace ProTrackAssistant
 
                 // Marks the same separator the menu code marks for the active item and opens the
                 // firmware page.
-                LibrarySeparator.Customization = "08aq/9PGqv/Txqr/08aq/w==";
+                FirmwareAppSeparator.Customization = "08aq/9PGqv/Txqr/08aq/w==";
                 Pages.SelectedTab = FirmwaresPage;
             }
 
@@ -432,7 +430,7 @@ namespace ProTrackAssistant
             // context could deadlock. The UI still freezes until the service answers.
             FirmwaresResult result = Task.Run(async () => await ApiRestClient.Ota.GetFirmwares()).Result;
             // On a failed status the list and panel are already cleared, so the page stays empty.
-            if (result.Status != Utility.Status.eStatus.Ok)
+            if (result.Status != Utility.Status.eStatus.SUCCESS)
                 return new Result(result.Status);
     
 
@@ -780,7 +778,7 @@ namespace ProTrackAssistant
 
                 CurProTrack = cModel;
 
-                LibrarySeparator.Customization = "08aq/9PGqv/Txqr/08aq/w==";
+                FirmwareAppSeparator.Customization = "08aq/9PGqv/Txqr/08aq/w==";
                 Pages.SelectedTab = FirmwaresPage;
             }
         }
