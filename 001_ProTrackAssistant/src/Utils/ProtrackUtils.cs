@@ -4,7 +4,6 @@ using System.IO;
 using System.Net;
 using System.Threading;
 using System.Threading.Tasks;
-using System.Windows.Forms;
 using ReaLTaiizor.Controls;
 using Utility;
 
@@ -12,7 +11,7 @@ namespace ProTrackAssistant.Utils
 {
     public static class ProtrackUtils
     {
-        static readonly string AppPath = Path.GetDirectoryName(Application.ExecutablePath);
+        static readonly string AppPath = AppDomain.CurrentDomain.BaseDirectory;
 
         /// <summary>
         /// The firmware service's base URL: setting FirmwareServiceUrl of config/appSettings.xml
