@@ -748,13 +748,13 @@ namespace ProTrackAssistant
         }
 
         /// <summary>
-        /// Both a port text and a current firmware are required; each failure shows a warning and
-        /// returns false.
+        /// A port text, a selected device (whose port the flash writes to) and a current firmware
+        /// are required; each failure shows a warning and returns false.
         /// </summary>
         private bool CheckSettings()
         {
             
-            if (comboBoxComPorts.Text == "")
+            if (comboBoxComPorts.Text == "" || CurProTrack == null)
             {
                 MessageBox.Show("Set COM Port...", "ProTrackAssistant", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return false;

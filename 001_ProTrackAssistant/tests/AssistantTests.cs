@@ -88,10 +88,12 @@ namespace ProTrackAssistant.Tests
             System.Windows.Forms.Timer cTimer = new System.Windows.Forms.Timer { Interval = 50 };
             cTimer.Tick += (s, e) =>
             {
-                MessageDialog cDialog = Application.OpenForms.OfType<MessageDialog>().FirstOrDefault();
+                Form cDialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f is MessageDialog || f.GetType().Name == "MessageBoxForm");
                 if (cDialog != null)
                 {
-                    csText = cDialog.Message.Text;
+                    // Mono's MessageBox keeps its text in a private field.
+                    csText = cDialog is MessageDialog cMessage ? cMessage.Message.Text
+                        : (string)cDialog.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(cDialog);
                     cDialog.Close();
                     cTimer.Stop();
                 }
@@ -267,6 +269,19 @@ namespace ProTrackAssistant.Tests
             Assert.Contains("Baud rate 115200", csLog);
             Assert.Contains("Wrote 2048 bytes at 0x00000000", csLog);
             Assert.Contains("MD5 c99a74c555371a433d121f551d6c6398", csLog);
+        }
+
+        [Fact]
+        public void Flash_FromTheMenuWithNoDeviceChosenAsksForThePort()
+        {
+            File.WriteAllBytes(Path.Combine(ProtrackUtils.GetFirmwaresDownloadPath(), "protrack_2.0.1.bin"), new byte[2048]);
+            StartService();
+            Open(ProTrackOnS0);
+            Click(Get<Control>("FirmwareMenu"));
+            FirmwareSelBtn cButton = FirmwaresPanel.Controls[0].Controls.OfType<FirmwareSelBtn>().Single();
+            Assert.Equal("Set COM Port...", ClickAndCloseDialog(cButton, () => cButton.Enabled));
+            Assert.Empty(Get<RichTextBox>("richTextBoxConsoleLog").Text);
+            Assert.Equal("Installa", cButton.Text);
         }
     }
 }
