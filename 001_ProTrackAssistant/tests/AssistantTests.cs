@@ -88,12 +88,11 @@ namespace ProTrackAssistant.Tests
             System.Windows.Forms.Timer cTimer = new System.Windows.Forms.Timer { Interval = 50 };
             cTimer.Tick += (s, e) =>
             {
-                Form cDialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f is MessageDialog || f.GetType().Name == "MessageBoxForm");
+                Form cDialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm");
                 if (cDialog != null)
                 {
                     // Mono's MessageBox keeps its text in a private field.
-                    csText = cDialog is MessageDialog cMessage ? cMessage.Message.Text
-                        : (string)cDialog.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(cDialog);
+                    csText = (string)cDialog.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(cDialog);
                     cDialog.Close();
                     cTimer.Stop();
                 }

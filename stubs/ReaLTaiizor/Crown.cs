@@ -1,5 +1,5 @@
 // Stand-in for the group box, status strip and message boxes of ReaLTaiizor.Controls (package
-// ReaLTaiizor, not served here). The message boxes show their text in a small modal dialog.
+// ReaLTaiizor, not served here). The message boxes are WinForms' own.
 using System.Drawing;
 using System.Windows.Forms;
 
@@ -23,33 +23,11 @@ namespace ReaLTaiizor.Controls
     {
     }
 
-    /// <summary>A modal dialog with the caption as title, the text as a label and an OK button.</summary>
-    public class MessageDialog : Form
-    {
-        public Label Message { get; } = new Label { AutoSize = true, Location = new Point(16, 16), MaximumSize = new Size(420, 0) };
-
-        public MessageDialog(string csText, string csCaption)
-        {
-            Text = csCaption;
-            Message.Text = csText;
-            Button cOk = new Button { Text = "OK", DialogResult = DialogResult.OK, Anchor = AnchorStyles.Bottom | AnchorStyles.Right };
-            FormBorderStyle = FormBorderStyle.FixedDialog;
-            StartPosition = FormStartPosition.CenterParent;
-            MinimizeBox = MaximizeBox = ShowInTaskbar = false;
-            ClientSize = new Size(Message.PreferredSize.Width + 32 < 260 ? 260 : Message.PreferredSize.Width + 32, Message.PreferredSize.Height + 72);
-            cOk.Location = new Point(ClientSize.Width - 91, ClientSize.Height - 35);
-            Controls.Add(Message);
-            Controls.Add(cOk);
-            AcceptButton = cOk;
-        }
-    }
-
     public static class PoisonMessageBox
     {
         public static DialogResult Show(IWin32Window owner, string text, string caption)
         {
-            using (MessageDialog cDialog = new MessageDialog(text, caption))
-                return cDialog.ShowDialog(owner);
+            return MessageBox.Show(owner, text, caption);
         }
     }
 
@@ -57,8 +35,7 @@ namespace ReaLTaiizor.Controls
     {
         public static DialogResult ShowInformation(string text, string caption)
         {
-            using (MessageDialog cDialog = new MessageDialog(text, caption))
-                return cDialog.ShowDialog();
+            return MessageBox.Show(text, caption, MessageBoxButtons.OK, MessageBoxIcon.Information);
         }
     }
 }
