@@ -703,11 +703,15 @@ namespace ProTrackAssistant
                                         $" --baud {baudRate}" +
                                         $" write_flash {flashPartition} \"{FirmwareFileWithPath}\"";
 
-                    // The done status and message are shown once the esptool process has exited.
-                    await ExecuteCommand(parameters);
-
-                    ActionStatus("Flashing Done!", "green");
-                    CrownMessageBox.ShowInformation("Firmware " + cModel.FileName + " installato con successo", "Aggiornamento Firmware");
+                    // The done status and message are shown once the esptool process has exited
+                    // with code 0; any other exit code is a failed flash.
+                    if (await ExecuteCommand(parameters) == 0)
+                    {
+                        ActionStatus("Flashing Done!", "green");
+                        CrownMessageBox.ShowInformation("Firmware " + cModel.FileName + " installato con successo", "Aggiornamento Firmware");
+                    }
+                    else
+                        ActionStatus("Flashing Failed!", "red");
                     
                     cButton.Text = "Installa";
                     cButton.BaseColor = Color.FromArgb(30, 90, 65);
@@ -797,10 +801,10 @@ namespace ProTrackAssistant
         }
        
         /// <summary>
-        /// Runs esptool with the given arguments and completes when the process exits. The Process
-        /// field is kept so FormClosing can kill a run that is still going.
+        /// Runs esptool with the given arguments and completes with its exit code when the process
+        /// exits. The Process field is kept while it runs so FormClosing can kill it.
         /// </summary>
-        private async Task ExecuteCommand(string command)
+        private async Task<int> ExecuteCommand(string command)
         {
             // A fresh buffer per run means the console shows only the current run's output.
             OutputBuffer = new StringBuilder();
@@ -819,25 +823,34 @@ namespace ProTrackAssistant
             {
                 StartInfo = processStartInfo
             };
-            // Raised on a pool thread, once per stdout line. A null Data marks the end of the
-            // stream and is skipped.
-            Process.OutputDataReceived += (s, e) =>
+            // Raised on a pool thread, once per stdout or stderr line. A null Data marks the end
+            // of the stream and is skipped.
+            DataReceivedEventHandler outputHandler = (s, e) =>
             {
                 if (e.Data != null)
                 {
-                    OutputBuffer.AppendLine(e.Data);
+                    // The two streams' handlers can run at once on different threads.
+                    lock (OutputBuffer)
+                        OutputBuffer.AppendLine(e.Data);
                     UpdateOutput();
                 }
             };
+            Process.OutputDataReceived += outputHandler;
+            Process.ErrorDataReceived += outputHandler;
 
             Process.Start();
             // Asynchronous line reading can only begin after Start, and before the wait, so no
             // output is held back.
             Process.BeginOutputReadLine();
+            Process.BeginErrorReadLine();
             // WaitForExit runs on a pool thread so the message loop keeps pumping. The output
             // handler marshals through Invoke, which needs the UI thread free; blocking here
             // instead would stall the console updates.
             await Task.Run(() => Process.WaitForExit());
+            int exitCode = Process.ExitCode;
+            Process.Dispose();
+            Process = null;
+            return exitCode;
         }
 
         /// <summary>

@@ -81,7 +81,10 @@ namespace ProTrackAssistant.Tests
 
         static void Click(Control cControl) => typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(cControl, new object[] { EventArgs.Empty });
 
-        /// <summary>Clicks, and answers the message dialog the click opens; returns its text.</summary>
+        /// <summary>
+        /// Clicks, and answers the message dialog the click opens; returns its text, or null when
+        /// bDone is reached with no dialog.
+        /// </summary>
         static string ClickAndCloseDialog(Control cControl, Func<bool> bDone = null)
         {
             string csText = null;
@@ -99,7 +102,8 @@ namespace ProTrackAssistant.Tests
             };
             cTimer.Start();
             Click(cControl);
-            Pump(() => csText != null && (bDone == null || bDone()));
+            Pump(() => bDone == null ? csText != null : bDone());
+            cTimer.Dispose();
             return csText;
         }
 
@@ -268,6 +272,12 @@ namespace ProTrackAssistant.Tests
             Assert.Contains("Baud rate 115200", csLog);
             Assert.Contains("Wrote 2048 bytes at 0x00000000", csLog);
             Assert.Contains("MD5 c99a74c555371a433d121f551d6c6398", csLog);
+
+            // With the image gone from disk esptool fails: the failure is shown, not the success.
+            File.Delete(Path.Combine(ProtrackUtils.GetFirmwaresDownloadPath(), "protrack_2.0.1.bin"));
+            Assert.Null(ClickAndCloseDialog(cButton, () => cButton.Enabled));
+            Assert.Equal("Flashing Failed!", Get<ToolStripStatusLabel>("toolStripStatusLabelActionStatus").Text);
+            Assert.Contains("protrack_2.0.1.bin' not found", Get<RichTextBox>("richTextBoxConsoleLog").Text);
         }
 
         [Fact]
