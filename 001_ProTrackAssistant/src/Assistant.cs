@@ -262,6 +262,8 @@ namespace ProTrackAssistant
                 if (!string.IsNullOrEmpty(sDeviceId))
                     sDescription = sDeviceId;
             }
+            collection.Dispose();
+            searcher.Dispose();
 
             // A port counts only when some entry has a description and the PNP ID contains
             // VID_303A, ignoring case. No matching entries leaves both strings empty and gives
@@ -285,6 +287,9 @@ namespace ProTrackAssistant
         /// </summary>
         private bool RenderDeviceList()
         {
+            // Disposing the old cards frees their window handles and takes them off the panel.
+            foreach (Control control in devicesPanel.Controls.Cast<Control>().ToArray())
+                control.Dispose();
             devicesPanel.Controls.Clear();
             comboBoxComPorts.Items.Clear();
             ProTracks.Clear();
@@ -422,6 +427,9 @@ namespace ProTrackAssistant
         }
         private Result RenderFirmwareList()
         {
+            // Disposing the old cards frees their window handles and takes them off the panel.
+            foreach (Control control in firmwaresPanel.Controls.Cast<Control>().ToArray())
+                control.Dispose();
             firmwaresPanel.Controls.Clear();
             Firmwares.Clear();
 

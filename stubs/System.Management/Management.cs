@@ -32,7 +32,7 @@ namespace System.Management
         }
     }
 
-    public class ManagementObjectCollection : IEnumerable
+    public class ManagementObjectCollection : IEnumerable, IDisposable
     {
         readonly List<ManagementObject> m_cItems;
 
@@ -44,9 +44,13 @@ namespace System.Management
         public int Count => m_cItems.Count;
 
         public IEnumerator GetEnumerator() => m_cItems.GetEnumerator();
+
+        public void Dispose()
+        {
+        }
     }
 
-    public class ManagementObjectSearcher
+    public class ManagementObjectSearcher : IDisposable
     {
         public const string TableVariable = "PNP_DEVICE_TABLE";
         static readonly string[] Columns = { "Caption", "Description", "PNPDeviceID" };
@@ -80,6 +84,10 @@ namespace System.Management
                     cItems.Add(new ManagementObject(cDevice));
             }
             return new ManagementObjectCollection(cItems);
+        }
+
+        public void Dispose()
+        {
         }
 
         static IEnumerable<string> ReadTable()
