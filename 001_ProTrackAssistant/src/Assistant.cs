@@ -602,7 +602,8 @@ namespace ProTrackAssistant
                     firmwarePanel.MouseLeave += LibraryApp_MouseLeave;
 
 
-                    positionY += 220;
+                    // Cards are 64 px tall and stacked 72 px apart.
+                    positionY += 72;
                     i++;
                 }
             }
