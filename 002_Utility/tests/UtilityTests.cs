@@ -116,6 +116,20 @@ namespace Utility.Tests
             Assert.Same(cCache, CacheManager.GetCacheModel("tests"));
             Assert.NotSame(cCache, CacheManager.GetCacheModel("other"));
 
+            // Threads asking at once for an id not yet used all get the one model.
+            for (int n = 0; n < 500; n++)
+            {
+                using (Barrier cStart = new Barrier(4))
+                {
+                    Task<CacheManager.CacheModel>[] vcCalls = Enumerable.Range(0, 4).Select(i => Task.Factory.StartNew(() =>
+                    {
+                        cStart.SignalAndWait();
+                        return CacheManager.GetCacheModel("parallel" + n);
+                    }, TaskCreationOptions.LongRunning)).ToArray();
+                    Assert.Single(vcCalls.Select(t => t.Result).Distinct());
+                }
+            }
+
             Assert.Equal(Status.eStatus.SUCCESS, cCache.Set("user:1", "Anna").Status);
             Assert.Equal(Status.eStatus.SUCCESS, cCache.Set("user:2", "Bruno", TimeSpan.FromMinutes(1)).Status);
             Assert.Equal(Status.eStatus.SUCCESS, cCache.Set("order:1", 10).Status);

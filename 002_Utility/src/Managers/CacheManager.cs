@@ -10,16 +10,20 @@ namespace Utility.Managers
         #region Cache Generale
 
         /// <summary>
-        /// There is one CacheModel per application id. The dictionary has no locking, so concurrent
-        /// first use of an id is not synchronized.
+        /// There is one CacheModel per application id. Creating the dictionary and the first use of
+        /// an id are synchronized on m_cCachesLock, so concurrent callers share one model.
         /// </summary>
         static Dictionary<string, CacheModel> m_cCaches;
+        static readonly object m_cCachesLock = new object();
         public static Dictionary<string, CacheModel> Caches
         {
             get
             {
-                if (m_cCaches == null) { m_cCaches = new Dictionary<string, CacheModel>(); }
-                return m_cCaches;
+                lock (m_cCachesLock)
+                {
+                    if (m_cCaches == null) { m_cCaches = new Dictionary<string, CacheModel>(); }
+                    return m_cCaches;
+                }
             }
         }
 
@@ -29,13 +33,16 @@ namespace Utility.Managers
         /// </summary>
         public static CacheModel GetCacheModel(string csAppId)
         {
-            //recupero cache model
-            if (Caches.ContainsKey(csAppId)) { return Caches[csAppId]; }
-            else
+            lock (m_cCachesLock)
             {
-                CacheModel cModel = new CacheModel(csAppId);
-                Caches.Add(csAppId, cModel);
-                return cModel;
+                //recupero cache model
+                if (Caches.ContainsKey(csAppId)) { return Caches[csAppId]; }
+                else
+                {
+                    CacheModel cModel = new CacheModel(csAppId);
+                    Caches.Add(csAppId, cModel);
+                    return cModel;
+                }
             }
         }
 
