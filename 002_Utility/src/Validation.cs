@@ -96,12 +96,12 @@ namespace Utility
         #region Email
 
         /// <summary>
-        /// The pattern has no ^ or $ anchors, so IsMatch succeeds when any part of the text looks
-        /// like an address.
+        /// The pattern is anchored with ^ and $, so IsMatch succeeds only when the whole text is an
+        /// address.
         /// </summary>
         public static string GetRegExprEmail()
         {
-            string csExpres = "[a-z0-9!#$%&'*+/=?^_`{|}~-]+(?:\\.[a-z0-9!#$%&'*+/=?^_`{|}~-]+)*@(?:[a-z0-9](?:[a-z0-9-]*[a-z0-9])?\\.)+[a-z0-9](?:[a-z0-9-]*[a-z0-9])?";
+            string csExpres = "^[a-z0-9!#$%&'*+/=?^_`{|}~-]+(?:\\.[a-z0-9!#$%&'*+/=?^_`{|}~-]+)*@(?:[a-z0-9](?:[a-z0-9-]*[a-z0-9])?\\.)+[a-z0-9](?:[a-z0-9-]*[a-z0-9])?$";
             return csExpres;
         }
 

@@ -59,6 +59,7 @@ namespace Utility.Tests
             Assert.False(Validation.IsDateTime("not a date"));
             Assert.True(Validation.IsValidEmail("Mario.Rossi@example.it"));
             Assert.False(Validation.IsValidEmail("mario.rossi"));
+            Assert.False(Validation.IsValidEmail("scrivi a mario.rossi@example.it!"));
             Assert.True(Validation.IsValidTelephone(" +39 333 1234567 "));
             Assert.False(Validation.IsValidTelephone("12-ab"));
         }
