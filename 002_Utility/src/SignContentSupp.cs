@@ -44,6 +44,7 @@ namespace Utility
 
                 //aggiungo firma
                 cSignedCms.ComputeSignature(cSigner);
+                cCertificate.Dispose();
 
                 //ritorno oggetto firmato e crittografato
                 return cSignedCms.Encode();
