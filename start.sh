@@ -5,7 +5,7 @@
 # Build first (dotnet build); run under a display (xvfb-run -a ./start.sh where there is none).
 set -eu
 cd "$(dirname "$0")"
-bin=001_ProTrackAssistant/bin/Debug/net48
+bin=ProTrackAssistant/bin/Debug/net48
 port=$(grep -oP 'FirmwareServiceUrl" value="http://127.0.0.1:\K\d+' "$bin/config/appSettings.xml")
 mono stubs/FirmwareService/bin/Debug/net48/FirmwareService.exe "$port" stubs/FirmwareService/firmwares &
 service=$!
