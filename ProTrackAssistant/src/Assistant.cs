@@ -76,9 +76,9 @@ namespace ProTrackAssistant
         {
             ApiRestClient = new ApiClient();
             InitializeComponent();
-            Load += ProgramViwer_Load;
+            Load += Assistant_Load;
         }
-        private void ProgramViwer_Load(object sender, EventArgs e)
+        private void Assistant_Load(object sender, EventArgs e)
         {
             // The vendor and product IDs passed here are the hex values of controllerVid and
             // controllerPid.
@@ -103,7 +103,7 @@ namespace ProTrackAssistant
                     // The Devices tab is left for Intro only when no matching port remains. A
                     // removal seen while another tab is showing never changes the tab.
                     if(HomePages.SelectedTab == Devices)
-                        if (!GetAvailableSerialPorts())
+                        if (!IsProtrackAvailable())
                             HomePages.SelectedTab = Intro;
                     // refresh the insertion...
                     RenderDeviceList();
@@ -150,12 +150,12 @@ namespace ProTrackAssistant
         {
             // Only the designer's menu panels are wired here. A click on a panel whose name
             // matches none of the three branches resets all of them and leaves the page unchanged.
-            NightPanel NightPanel = sender as NightPanel;
+            NightPanel cPanel = sender as NightPanel;
 
-            if (NightPanel.Name == "HomeMenu")
+            if (cPanel.Name == "HomeMenu")
             {
                 HomeSeparator.Customization = "08aq/9PGqv/Txqr/08aq/w==";
-                NightPanel.Side = NightPanel.PanelSide.Right;
+                cPanel.Side = NightPanel.PanelSide.Right;
                 Pages.SelectedTab = HomePage;
             }
             else
@@ -164,10 +164,10 @@ namespace ProTrackAssistant
                 HomeMenu.Side = NightPanel.PanelSide.Left;
             }
 
-            if (NightPanel.Name == "GameMenu")
+            if (cPanel.Name == "GameMenu")
             {
                 GameSeparator.Customization = "08aq/9PGqv/Txqr/08aq/w==";
-                NightPanel.Side = NightPanel.PanelSide.Right;
+                cPanel.Side = NightPanel.PanelSide.Right;
                 Pages.SelectedTab = GamePage;
             }
             else
@@ -176,10 +176,10 @@ namespace ProTrackAssistant
                 GameMenu.Side = NightPanel.PanelSide.Left;
             }
 
-            if (NightPanel.Name == "FirmwareMenu")
+            if (cPanel.Name == "FirmwareMenu")
             {
                 FirmwareAppSeparator.Customization = "08aq/9PGqv/Txqr/08aq/w==";
-                NightPanel.Side = NightPanel.PanelSide.Right;
+                cPanel.Side = NightPanel.PanelSide.Right;
                 Pages.SelectedTab = FirmwaresPage;
             }
             else
@@ -188,8 +188,8 @@ namespace ProTrackAssistant
                 FirmwareMenu.Side = NightPanel.PanelSide.Left;
             }
 
-            NightPanel.Refresh();
-            NightPanel.Invalidate();
+            cPanel.Refresh();
+            cPanel.Invalidate();
         }
 
 
@@ -222,7 +222,7 @@ namespace ProTrackAssistant
         /// Returns true when at least one listed port passes IsProtrackPort. An empty port list
         /// gives false.
         /// </summary>
-        private bool GetAvailableSerialPorts()
+        private bool IsProtrackAvailable()
         {
             bool isProtrackAvailable = false;
             foreach (string sPort in SerialPort.GetPortNames())
@@ -247,8 +247,8 @@ namespace ProTrackAssistant
 
             ManagementObjectCollection collection = searcher.Get();
 
-            string sCaption = "";
             string sDescription = "";
+            string sPnpDeviceId = "";
 
             // If several entries match, the last non-empty Description and the last non-empty
             // PNPDeviceID win. The two values can therefore come from different entries.
@@ -256,11 +256,11 @@ namespace ProTrackAssistant
             {
                 var deviceName = device["Description"]?.ToString();
                 if (!string.IsNullOrEmpty(deviceName))
-                    sCaption = deviceName;
+                    sDescription = deviceName;
 
                 var sDeviceId = device["PNPDeviceID"]?.ToString();
                 if (!string.IsNullOrEmpty(sDeviceId))
-                    sDescription = sDeviceId;
+                    sPnpDeviceId = sDeviceId;
             }
             collection.Dispose();
             searcher.Dispose();
@@ -268,10 +268,10 @@ namespace ProTrackAssistant
             // A port counts only when some entry has a description and the PNP ID contains
             // VID_303A, ignoring case. No matching entries leaves both strings empty and gives
             // false.
-            if (string.IsNullOrEmpty(sCaption))
+            if (string.IsNullOrEmpty(sDescription))
                 return false;
             else
-                if (sDescription.IndexOf("VID_303A", StringComparison.CurrentCultureIgnoreCase) < 0)
+                if (sPnpDeviceId.IndexOf("VID_" + controllerVid, StringComparison.CurrentCultureIgnoreCase) < 0)
                 return false;
 
             return true;
@@ -327,7 +327,7 @@ namespace ProTrackAssistant
                     // lookup by port.
                     panelA.ProTrack = protrack.Value;
                     devicesPanel.Controls.Add(panelA);
-                    panelA.Anchor = ((AnchorStyles)((AnchorStyles.Top | AnchorStyles.Left) | AnchorStyles.Right));
+                    panelA.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
                     panelA.AutoScroll = true;
                     panelA.BackColor = Color.FromArgb(50, 50, 52);
 
@@ -460,18 +460,18 @@ namespace ProTrackAssistant
 
                     ReaLTaiizor.Controls.Panel firmwarePanel = new ReaLTaiizor.Controls.Panel();
                     firmwaresPanel.Controls.Add(firmwarePanel);
-                    firmwarePanel.Anchor = ((AnchorStyles)((AnchorStyles.Top | AnchorStyles.Left) | AnchorStyles.Right));
+                    firmwarePanel.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
                     firmwarePanel.BackColor = Color.FromArgb(50, 50, 52);
 
-                    System.Windows.Forms.PictureBox pictureBox1 = new System.Windows.Forms.PictureBox();
-                    pictureBox1.Enabled = false;
-                    pictureBox1.Image = (Image)resources.GetObject("pictureBox1.Image");
-                    pictureBox1.Location = new System.Drawing.Point(8, 8);
-                    pictureBox1.Name = "firmwarePicture" + i.ToString();
-                    pictureBox1.Size = new System.Drawing.Size(50, 50);
-                    pictureBox1.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
-                    pictureBox1.TabStop = false;
-                    firmwarePanel.Controls.Add(pictureBox1);
+                    System.Windows.Forms.PictureBox firmwarePicture = new System.Windows.Forms.PictureBox();
+                    firmwarePicture.Enabled = false;
+                    firmwarePicture.Image = (Image)resources.GetObject("pictureBox1.Image");
+                    firmwarePicture.Location = new System.Drawing.Point(8, 8);
+                    firmwarePicture.Name = "firmwarePicture" + i.ToString();
+                    firmwarePicture.Size = new System.Drawing.Size(50, 50);
+                    firmwarePicture.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
+                    firmwarePicture.TabStop = false;
+                    firmwarePanel.Controls.Add(firmwarePicture);
 
                     FirmwareSelNightLinkLabel firmwareLink = new FirmwareSelNightLinkLabel();
                     firmwareLink.ActiveLinkColor = System.Drawing.Color.Teal;
@@ -639,8 +639,6 @@ namespace ProTrackAssistant
                     return;
 
                 ForeverProgressBar cProgressBar = cButton.ProgressBar;
-                
-                if (cModel == null) return;
 
                 // The file name comes from the service and is joined onto the download folder.
                 // Rejecting separators, "." and ".." keeps the joined path a direct child of that
@@ -817,7 +815,6 @@ namespace ProTrackAssistant
         {
             // A fresh buffer per run means the console shows only the current run's output.
             OutputBuffer = new StringBuilder();
-            OutputBuffer.Clear();
             var processStartInfo = new ProcessStartInfo
             {
                 FileName = esptool,
